@@ -19,6 +19,8 @@ namespace Zaldeno.Reporting.Example
         #region Constructor
         public ClaimsReport(string columnHeadings, string parameters, string footnote)
         {
+            cellReportTitle.Text = "Open Claims Register";
+            cellParameters.Text = parameters;
             cellBaseHeader1.Text = columnHeadings;
             cellFootnote.Text = footnote;
 

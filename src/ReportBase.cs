@@ -16,10 +16,10 @@ namespace Zaldeno.Reporting
         private DevExpress.XtraReports.UI.XRTableRow rowCompanyName;
         private DevExpress.XtraReports.UI.XRTableCell cellCompanyName;
         private DevExpress.XtraReports.UI.XRTableRow rowReportTitle;
-        private DevExpress.XtraReports.UI.XRTableCell cellReportTitle;
+        protected DevExpress.XtraReports.UI.XRTableCell cellReportTitle;
         protected DevExpress.XtraReports.UI.PageHeaderBand PageHeader;
         private DevExpress.XtraReports.UI.XRTableRow rowReportParameters;
-        private DevExpress.XtraReports.UI.XRTableCell cellParameters;
+        protected DevExpress.XtraReports.UI.XRTableCell cellParameters;
         protected DevExpress.XtraReports.UI.XRTable tblBaseHeader;
         protected DevExpress.XtraReports.UI.XRTableRow rowBaseHeader;
         protected DevExpress.XtraReports.UI.XRTableCell cellBaseHeader1;
@@ -47,6 +47,7 @@ namespace Zaldeno.Reporting
         #region Event Handlers
         private void BaseReport_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
+            SetControls();
         }
         #endregion
 
